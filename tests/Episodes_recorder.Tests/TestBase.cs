@@ -144,14 +144,15 @@ namespace Episodes_recorder.Tests
         }
 
         /// <summary>
-        /// Runs act while a timer answers the modal windows that open, in the order given; the
+        /// Runs act while a timer answers the modal windows that it opens, in the order given; the
         /// info pop-ups are closed at once. Returns the texts of the windows answered.
         /// </summary>
         protected static List<string> Answering(Action act, params Action<Form>[] answers)
         {
             var queue = new Queue<Action<Form>>(answers);
-            var seen = new HashSet<Form>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var texts = new List<string>();
+            Exception failure = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -173,7 +174,19 @@ namespace Episodes_recorder.Tests
                         // Run after the tick: an answer may open another modal window, and the
                         // timer does not tick again while its handler runs.
                         Action<Form> answer = queue.Dequeue();
-                        f.BeginInvoke((Action)(() => answer(f)));
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                answer(f);
+                            }
+                            catch (Exception ex)
+                            {
+                                // A failed assertion closes the window and fails the test afterwards.
+                                failure = failure ?? ex;
+                                f.Close();
+                            }
+                        }));
                     }
                 }
             };
@@ -187,6 +200,8 @@ namespace Episodes_recorder.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+                throw new Exception("An answer failed", failure);
             Assert.Empty(queue);
             return texts;
         }
