@@ -42,8 +42,8 @@ namespace Episodes_recorder
         }
         private void Main_Load(object sender, EventArgs e)
         {
-            bgwLoading2.RunWorkerAsync();
             formTitle = this.Text;
+            bgwLoading2.RunWorkerAsync();
             //图标
             menuSave.Image = imageList1.Images[7];
             menuAdd.Image = imageList1.Images[2];

@@ -51,7 +51,10 @@ namespace Episodes_recorder.Tests
             File.Delete(Path.Combine(Dir, "Config.xml"));
         }
 
-        /// <summary>The main window as Program runs it, once its start-up workers are done.</summary>
+        /// <summary>
+        /// The main window as Program runs it, once its start-up workers are done. A test that
+        /// starts it again clears the statics that a new process would not have.
+        /// </summary>
         protected Main Start()
         {
             main = new Main();
