@@ -9,14 +9,7 @@ namespace Episodes_recorder.Tests
     /// <summary>The list files: saving, the lists panel, moving records, folders and closing.</summary>
     public class ListTests : TestBase
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "er-list-tests");
-
-        public ListTests()
-        {
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-            Directory.CreateDirectory(folder);
-        }
+        private readonly string folder = EmptyFolder("er-list-tests");
 
         private static string Line(params string[] record) => string.Join("‡", record);
 

@@ -10,14 +10,7 @@ namespace Episodes_recorder.Tests
     /// <summary>The records of the main list: adding, editing in place, right-click actions, selections.</summary>
     public class RecordTests : TestBase
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "er-record-tests");
-
-        public RecordTests()
-        {
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-            Directory.CreateDirectory(folder);
-        }
+        private readonly string folder = EmptyFolder("er-record-tests");
 
         /// <summary>Puts the mouse on a cell, as ListViewEx reads the cursor rather than the event.</summary>
         private void PointAt(int row, int column)

@@ -111,6 +111,16 @@ namespace Episodes_recorder.Tests
             }
         }
 
+        /// <summary>A new empty folder under the temporary folder.</summary>
+        protected static string EmptyFolder(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), name);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
         protected static string ListFile(string name) => Path.Combine(Lists, name + ".er");
 
         /// <summary>Writes a list file, one record of eleven fields a line.</summary>
