@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -72,6 +73,20 @@ namespace Episodes_recorder.Tests
                 GetTorrents(dialog, true);
                 Assert.Equal(7, Titles(dialog).Length);
                 Assert.Contains("[HKG字幕組] Psycho-Pass 第13話 BIG5 MKV 1080p", Titles(dialog));
+
+                var lv = Get<ListView>(dialog, "lv");
+                Click(dialog, "button3_Click");
+                Assert.Equal(7, Titles(dialog, true).Length);
+                lv.Items[0].Checked = false;
+                Click(dialog, "button4_Click");
+                Assert.Equal(new[] { lv.Items[0].Text }, Titles(dialog, true));
+                // A click anywhere on a row toggles it.
+                lv.Items[1].Selected = true;
+                Rectangle row = lv.Items[1].Bounds;
+                Cursor.Position = lv.PointToScreen(new Point(row.Left + 100, row.Top + row.Height / 2));
+                Click(dialog, "lv_Click");
+                Assert.Equal(2, Titles(dialog, true).Length);
+                Assert.Contains("操作步骤", Answering(() => Click(dialog, "btnHelp_Click"), OK)[0]);
 
                 Click(dialog, "button5_Click");
                 Assert.Equal(new[] { "[极影字幕] Psycho-Pass 第12话 GB MP4 720p", "[HKG字幕組] Psycho-Pass 第13話 BIG5 MKV 1080p",
