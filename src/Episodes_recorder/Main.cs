@@ -32,6 +32,7 @@ namespace Episodes_recorder
             System.Net.ServicePointManager.DefaultConnectionLimit = 100;
             CheckForIllegalCrossThreadCalls = false;   
             InitializeComponent();
+            toolStripTextBox1.TextBox.MinimumSize = new Size(100, 0);//搜索框最小宽度（Mono按文字宽度排版，空框宽为0）
             AddData();
             listViewEx1.ListViewItemSorter = new Common.ListViewColumnSorter();
             listViewEx1.ColumnClick += new ColumnClickEventHandler(ListViewHelper.ListView_ColumnClick);

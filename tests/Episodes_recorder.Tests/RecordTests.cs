@@ -142,6 +142,7 @@ namespace Episodes_recorder.Tests
             Start();
             AddRecords("进击的巨人", "银魂", "巨人之星");
             var box = Get<ToolStripTextBox>(main, "toolStripTextBox1");
+            Assert.True(box.Visible && box.Width >= 100, "the search box can't be clicked: " + box.Bounds);
             box.Text = "巨人";
             Call(main, "toolStripTextBox1_KeyPress", box, new KeyPressEventArgs('\r'));
             Assert.Equal(new[] { 0, 2 }, Selected());
