@@ -18,9 +18,9 @@ namespace Episodes_recorder
             // by default. The limit is raised for the whole process so that requests to the index
             // are not queued behind each other.
             System.Net.ServicePointManager.DefaultConnectionLimit = 100;
-            // bgw_DoWork adds items to lv and recolours them from the worker thread. With this
-            // check left on, Windows Forms would throw InvalidOperationException on those calls
-            // when a debugger is attached.
+            // bgw_DoWork reads the filter controls and bgwCopy_DoWork the checked items from the
+            // worker thread. With this check left on, Windows Forms would throw
+            // InvalidOperationException on those calls when a debugger is attached.
             Control.CheckForIllegalCrossThreadCalls = false;
             InitializeComponent();
         }
@@ -69,17 +69,21 @@ namespace Episodes_recorder
             // prefixes with the host.
             Regex regLink = new Regex(@"(?<=(href=""))[.\s\S]*?(?=(""))", RegexOptions.Multiline | RegexOptions.Singleline);
             MatchCollection matches = regItem.Matches(content);
-            // BeginUpdate/EndUpdate suppress a redraw for every added row.
-            lv.BeginUpdate();
-            foreach (Match match in matches)
+            // BeginUpdate/EndUpdate suppress a redraw for every added row. The rows are added on
+            // the UI thread that owns lv.
+            Invoke((MethodInvoker)delegate
             {
-                // Removes the highlight spans the site wraps around matched keywords and turns
-                // "&amp;" into "&". For example, "A<span class="keyword">B</span> &amp; C" becomes
-                // "AB & C".
-                string title = regTitle.Match(match.ToString()).Value.Replace("<span class=\"keyword\">", "").Replace("</span>", "").Replace("amp;", "");
-                lv.Items.Add(new ListViewItem(new string[] { title, regLink.Match(match.ToString()).Value, Seen, DL }));
-            }
-            lv.EndUpdate();
+                lv.BeginUpdate();
+                foreach (Match match in matches)
+                {
+                    // Removes the highlight spans the site wraps around matched keywords and turns
+                    // "&amp;" into "&". For example, "A<span class="keyword">B</span> &amp; C" becomes
+                    // "AB & C".
+                    string title = regTitle.Match(match.ToString()).Value.Replace("<span class=\"keyword\">", "").Replace("</span>", "").Replace("amp;", "");
+                    lv.Items.Add(new ListViewItem(new string[] { title, regLink.Match(match.ToString()).Value, Seen, DL }));
+                }
+                lv.EndUpdate();
+            });
             sReader.Close();
             wResponse.Close();
         }
@@ -137,7 +141,8 @@ namespace Episodes_recorder
             {
                 Point p = lv.PointToClient(Cursor.Position);
                 ListViewItem lvs = lv.HitTest(p).Item;//获取当前鼠标点击处的子项
-                //设置点击某一行时，该行被选中（或反选）
+                //设置点击某一行时，该行被选中（或反选）；点在空白处不变
+                if (lvs != null)
                 if (lvs.Checked == false) lvs.Checked = true; else lvs.Checked = false;
             }
         }
@@ -160,7 +165,7 @@ namespace Episodes_recorder
                     // space (%20) into a single search string.
                     if (cbSub.Checked == false && cbOther.Checked == false)
                     {
-                        ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Main.table.Rows[i]["Title"].ToString(), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                        ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                     }
                     else if (cbSub.Checked == true && cbOther.Checked == false)
                     {
@@ -168,16 +173,16 @@ namespace Episodes_recorder
                         // empty Sub value. The search then falls back to the title alone.
                         if (Main.table.Rows[i]["Sub"].ToString() == "选择字幕组" | Main.table.Rows[i]["Sub"].ToString() == "")
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Main.table.Rows[i]["Title"].ToString(), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
                         else
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Main.table.Rows[i]["Title"].ToString() + "%20" + Main.table.Rows[i]["Sub"].ToString(), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(Main.table.Rows[i]["Sub"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
                     }
                     else if (cbSub.Checked == false && cbOther.Checked == true)
                     {
-                        ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Main.table.Rows[i]["Title"].ToString() + "%20" + txtOther.Text, Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                        ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                     }
                     else
                     {
@@ -185,11 +190,11 @@ namespace Episodes_recorder
                         // keywords are still appended.
                         if (Main.table.Rows[i]["Sub"].ToString() == "选择字幕组" | Main.table.Rows[i]["Sub"].ToString() == "")
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Main.table.Rows[i]["Title"].ToString() + "%20" + txtOther.Text, Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
                         else
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Main.table.Rows[i]["Title"].ToString() + "%20" + Main.table.Rows[i]["Sub"].ToString() + "%20" + txtOther.Text, Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(Main.table.Rows[i]["Sub"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
 
                     }
@@ -197,22 +202,25 @@ namespace Episodes_recorder
                 }
                 catch { }
             }
-            //颜色交替显示
-            foreach (ListViewItem item in lv.Items)
+            Invoke((MethodInvoker)delegate
             {
-                // Alternating row colours by index: even rows are Linen, odd rows are white.
-                if (item.Index % 2 == 0)
+                //颜色交替显示
+                foreach (ListViewItem item in lv.Items)
                 {
-                    item.BackColor = Color.Linen;
+                    // Alternating row colours by index: even rows are Linen, odd rows are white.
+                    if (item.Index % 2 == 0)
+                    {
+                        item.BackColor = Color.Linen;
+                    }
+                    else
+                    {
+                        item.BackColor = Color.FromArgb(255, 255, 255);
+                    }
                 }
-                else
-                {
-                    item.BackColor = Color.FromArgb(255, 255, 255);
-                }
-            }
-            // Collapses the column while the worker finishes. The completed handler then resizes
-            // it to fit the new items.
-            lv.Columns[0].Width = 0;
+                // Collapses the column while the worker finishes. The completed handler then resizes
+                // it to fit the new items.
+                lv.Columns[0].Width = 0;
+            });
         }
 
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -252,12 +260,12 @@ namespace Episodes_recorder
             {
                 try
                 {
-                    // Clipboard access can fail if another process holds the clipboard. The error
-                    // is ignored, and the confirmation below is shown whatever the outcome.
+                    // Clipboard access can fail if another process holds the clipboard. The
+                    // confirmation below is then not shown.
                     Clipboard.Clear();
                     Clipboard.SetText(torrents);
                 }
-                catch { }
+                catch { return; }
             }
             MessageBox.Show("已经拷贝种子下载地址至剪贴板" + "\r\n粘贴进迅雷或其他下载软件即可下载～", "✧ (≖ ‿  ≖)✧", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -443,7 +451,7 @@ namespace Episodes_recorder
                         // before the slash.
                         if (str.Contains("/"))
                         {
-                            string[] a = str.Split('/');//例：256话/第256话
+                            string[] a = str2.Split('/');//例：256话/第256话
                             if (IsNum(a[0]))
                             {
                                 if (System.Convert.ToInt32(reg5.Match(a[0]).Value) > i2)
@@ -496,7 +504,7 @@ namespace Episodes_recorder
                         {
                             // Plain form such as "第12.5话". The first run of digits, commas and
                             // dots is parsed as a double, so 12.5 > 12 ticks the item.
-                            if (Convert.ToDouble(reg5.Match(str).Value) > i2)
+                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > i2)
                             {
                                 item.Checked = true;
                             }
@@ -511,7 +519,7 @@ namespace Episodes_recorder
                         string str2 = str.Replace("第", "").Replace("集", "");
                         if (str.Contains("-"))
                         {
-                            string[] a = str.Split('-');
+                            string[] a = str2.Split('-');
                             if (IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(reg5.Match(a[1]).Value) > i2)
@@ -551,7 +559,7 @@ namespace Episodes_recorder
                         }
                         else
                         {
-                            if (Convert.ToInt32(reg5.Match(str).Value) > i2)
+                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > i2)
                             {
                                 item.Checked = true;
                             }
@@ -566,7 +574,7 @@ namespace Episodes_recorder
                         string str2 = str.Replace("第", "").Replace("期", "");
                         if (str.Contains("-"))
                         {
-                            string[] a = str.Split('-');
+                            string[] a = str2.Split('-');
                             if (IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(a[1]) > i2)
@@ -606,7 +614,7 @@ namespace Episodes_recorder
                         }
                         else
                         {
-                            if (Convert.ToInt32(reg5.Match(str).Value) > i2)
+                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > i2)
                             {
                                 item.Checked = true;
                             }
@@ -633,7 +641,7 @@ namespace Episodes_recorder
                                 }
                             }
                         }
-                        else if (str2 != "")
+                        else if (str2 != "" && IsNum(str2))
                         {
                             if (IsNum(str2))
                             {
@@ -686,7 +694,7 @@ namespace Episodes_recorder
                                 }
                             }
                         }
-                        else if (str2 != "")
+                        else if (str2 != "" && IsNum(str2))
                         {
                             if (IsNum(str2))
                             {

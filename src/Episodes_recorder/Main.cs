@@ -76,7 +76,7 @@ namespace Episodes_recorder
                 foreach (string item in names)
                 {
                     file = item;
-                    list_name = file.Remove(0, Directory.GetCurrentDirectory().Length + 7);
+                    list_name = file.Remove(0, Application.StartupPath.Length + 7);
                     list_name = list_name.Remove(list_name.Length - 3, 3);
                     listsBox.Items.Add(list_name);
                 }
@@ -244,7 +244,8 @@ namespace Episodes_recorder
                 while ((linestr = streamReader.ReadLine()) != null)
                 {
                     //分割文件，写入listView
-                    string[] strAry = linestr.Split('‡');
+                    //不足十一项的行（如空行）以空项补齐，后面的记录照常读入
+                    string[] strAry = (linestr + "‡‡‡‡‡‡‡‡‡‡").Split('‡');
                     this.listViewEx1.Items.Add(new ListViewItem(new String[]{strAry[0]
                         ,strAry[1] ,strAry[2],strAry[3],strAry[4],strAry[5],strAry[6],strAry[7]
                         ,strAry[8] ,strAry[9],strAry[10]}));
@@ -767,139 +768,143 @@ namespace Episodes_recorder
                 //构造流读取对象
                 System.IO.StreamReader streamReader = new System.IO.StreamReader(streamReceive, System.Text.Encoding.GetEncoding("utf-8"));
                 string str = streamReader.ReadToEnd();
-                Regex regex0 = new Regex(@"星期日([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches0 = regex0.Matches(str);
-                if (matches0.Count > 0)
+                //列表和窗口宽度只在界面线程上修改
+                this.Invoke((MethodInvoker)delegate
                 {
-                    string aaa1 = matches0[0].Value;
-
-
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    this.listViewEx1.BeginUpdate();
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex0 = new Regex(@"星期日([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches0 = regex0.Matches(str);
+                    if (matches0.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周日","0","0","C:\\","×"," "}));
+                        string aaa1 = matches0[0].Value;
+
+
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        this.listViewEx1.BeginUpdate();
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周日","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-
-                }
-                Regex regex2 = new Regex(@"星期一([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches2 = regex2.Matches(str);
-                if (matches2.Count > 0)
-                {
-                    string aaa1 = matches2[0].Value;
-
-
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex2 = new Regex(@"星期一([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches2 = regex2.Matches(str);
+                    if (matches2.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周一","0","0","C:\\","×"," "}));
+                        string aaa1 = matches2[0].Value;
+
+
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周一","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-
-                }
-                Regex regex3 = new Regex(@"星期二([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches3 = regex3.Matches(str);
-                if (matches3.Count > 0)
-                {
-                    string aaa1 = matches3[0].Value;
-
-
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex3 = new Regex(@"星期二([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches3 = regex3.Matches(str);
+                    if (matches3.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周二","0","0","C:\\","×"," "}));
+                        string aaa1 = matches3[0].Value;
+
+
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周二","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-
-                }
-                Regex regex4 = new Regex(@"星期三([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches4 = regex4.Matches(str);
-                if (matches4.Count > 0)
-                {
-                    string aaa1 = matches4[0].Value;
-
-
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex4 = new Regex(@"星期三([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches4 = regex4.Matches(str);
+                    if (matches4.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周三","0","0","C:\\","×"," "}));
+                        string aaa1 = matches4[0].Value;
+
+
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周三","0","0","C:\\","×"," "}));
+
+                        }
+                    }
+                    Regex regex5 = new Regex(@"星期四([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches5 = regex5.Matches(str);
+                    if (matches5.Count > 0)
+                    {
+                        string aaa1 = matches5[0].Value;
+
+
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周四","0","0","C:\\","×"," "}));
+
+                        }
+                    }
+                    Regex regex6 = new Regex(@"星期五([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches6 = regex6.Matches(str);
+                    if (matches6.Count > 0)
+                    {
+                        string aaa1 = matches6[0].Value;
+
+
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周五","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-                }
-                Regex regex5 = new Regex(@"星期四([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches5 = regex5.Matches(str);
-                if (matches5.Count > 0)
-                {
-                    string aaa1 = matches5[0].Value;
-
-
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex7 = new Regex(@"星期六([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches7 = regex7.Matches(str);
+                    if (matches7.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周四","0","0","C:\\","×"," "}));
-
-                    }
-                }
-                Regex regex6 = new Regex(@"星期五([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches6 = regex6.Matches(str);
-                if (matches6.Count > 0)
-                {
-                    string aaa1 = matches6[0].Value;
+                        string aaa1 = matches7[0].Value;
 
 
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
-                    {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周五","0","0","C:\\","×"," "}));
+                        String pattern1 = @"nk\"">(.*)</a>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周六","0","0","C:\\","×"," "}));
 
+                        }
                     }
 
-                }
-                Regex regex7 = new Regex(@"星期六([\S\s]*?)</dl>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches7 = regex7.Matches(str);
-                if (matches7.Count > 0)
-                {
-                    string aaa1 = matches7[0].Value;
 
-
-                    String pattern1 = @"nk\"">(.*)</a>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
-                    {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周六","0","0","C:\\","×"," "}));
-
-                    }
-                }
-
-
-                streamReader.Close();
-                //释放资源
-                webResp.Close();
-                this.listViewEx1.EndUpdate();
-                autoAdjustColumn();
+                    streamReader.Close();
+                    //释放资源
+                    webResp.Close();
+                    this.listViewEx1.EndUpdate();
+                    autoAdjustColumn();
+                });
             }
-            catch { }
+            catch { e.Cancel = true; }
         }
         private void bgwViaKTXP_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -907,7 +912,7 @@ namespace Episodes_recorder
             //恢复当前窗口控件
             splitContainerEx1.Enabled = true;
             setInterColor();
-            showMessage(3);
+            showMessage((short)(e.Cancelled ? 7 : 3));
         }
 
 
@@ -930,132 +935,136 @@ namespace Episodes_recorder
                 //构造流读取对象
                 System.IO.StreamReader streamReader = new System.IO.StreamReader(streamReceive, System.Text.Encoding.GetEncoding("utf-8"));
                 string str = streamReader.ReadToEnd();
-                Regex regex0 = new Regex("<dd class=\"Su([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches0 = regex0.Matches(str);
-                if (matches0.Count > 0)
+                //列表和窗口宽度只在界面线程上修改
+                this.Invoke((MethodInvoker)delegate
                 {
-                    string aaa0 = matches0[0].Value;
-
-
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa0);
-                    this.listViewEx1.BeginUpdate();
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex0 = new Regex("<dd class=\"Su([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches0 = regex0.Matches(str);
+                    if (matches0.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周日","0","0","C:\\","×"," "}));
+                        string aaa0 = matches0[0].Value;
 
-                    }
-                }
 
-                Regex regex2 = new Regex("<dd class=\"Mo([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches2 = regex2.Matches(str);
-                if (matches2.Count > 0)
-                {
-                    string aaa1 = matches2[0].Value;
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
-                    {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周一","0","0","C:\\","×"," "}));
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa0);
+                        this.listViewEx1.BeginUpdate();
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周日","0","0","C:\\","×"," "}));
 
+                        }
                     }
 
-                }
-                Regex regex3 = new Regex("<dd class=\"Tu([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches3 = regex3.Matches(str);
-                if (matches3.Count > 0)
-                {
-                    string aaa1 = matches3[0].Value;
-
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex2 = new Regex("<dd class=\"Mo([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches2 = regex2.Matches(str);
+                    if (matches2.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周二","0","0","C:\\","×"," "}));
+                        string aaa1 = matches2[0].Value;
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周一","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-
-                }
-                Regex regex4 = new Regex("<dd class=\"We([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches4 = regex4.Matches(str);
-                if (matches4.Count > 0)
-                {
-                    string aaa1 = matches4[0].Value;
-
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex3 = new Regex("<dd class=\"Tu([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches3 = regex3.Matches(str);
+                    if (matches3.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周三","0","0","C:\\","×"," "}));
+                        string aaa1 = matches3[0].Value;
+
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周二","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-                }
-                Regex regex5 = new Regex("dd class=\"Th([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches5 = regex5.Matches(str);
-                if (matches5.Count > 0)
-                {
-                    string aaa1 = matches5[0].Value;
-
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex4 = new Regex("<dd class=\"We([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches4 = regex4.Matches(str);
+                    if (matches4.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周四","0","0","C:\\","×"," "}));
+                        string aaa1 = matches4[0].Value;
+
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周三","0","0","C:\\","×"," "}));
+
+                        }
+                    }
+                    Regex regex5 = new Regex("dd class=\"Th([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches5 = regex5.Matches(str);
+                    if (matches5.Count > 0)
+                    {
+                        string aaa1 = matches5[0].Value;
+
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周四","0","0","C:\\","×"," "}));
+
+                        }
+                    }
+                    Regex regex6 = new Regex("<dd class=\"Fr([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches6 = regex6.Matches(str);
+                    if (matches6.Count > 0)
+                    {
+                        string aaa1 = matches6[0].Value;
+
+
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周五","0","0","C:\\","×"," "}));
+
+                        }
 
                     }
-                }
-                Regex regex6 = new Regex("<dd class=\"Fr([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches6 = regex6.Matches(str);
-                if (matches6.Count > 0)
-                {
-                    string aaa1 = matches6[0].Value;
-
-
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
+                    Regex regex7 = new Regex("<dd class=\"Sa([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    MatchCollection matches7 = regex7.Matches(str);
+                    if (matches7.Count > 0)
                     {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周五","0","0","C:\\","×"," "}));
+                        string aaa1 = matches7[0].Value;
 
+                        String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
+                        Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        for (int i = 0; i < matches1.Count; i++)
+                        {
+                            listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
+                                ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周六","0","0","C:\\","×"," "}));
+
+                        }
                     }
 
-                }
-                Regex regex7 = new Regex("<dd class=\"Sa([\\S\\s]*?)</dd>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                MatchCollection matches7 = regex7.Matches(str);
-                if (matches7.Count > 0)
-                {
-                    string aaa1 = matches7[0].Value;
-
-                    String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
-                    Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    MatchCollection matches1 = regex1.Matches(aaa1);
-                    for (int i = 0; i < matches1.Count; i++)
-                    {
-                        listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
-                            ,"选择字幕组",defaultFormat,defaultLanguage,defaultResolution,"周六","0","0","C:\\","×"," "}));
-
-                    }
-                }
-
-                streamReader.Close();
-                //释放资源
-                webResp.Close();
-                this.listViewEx1.EndUpdate();
-                autoAdjustColumn();
+                    streamReader.Close();
+                    //释放资源
+                    webResp.Close();
+                    this.listViewEx1.EndUpdate();
+                    autoAdjustColumn();
+                });
             }
-            catch { }
+            catch { e.Cancel = true; }
         }
         private void bgwViaBangumi_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -1063,7 +1072,7 @@ namespace Episodes_recorder
             //恢复当前窗口控件
             splitContainerEx1.Enabled = true;
             setInterColor();
-            showMessage(3);
+            showMessage((short)(e.Cancelled ? 7 : 3));
         }
         #endregion
         #endregion
@@ -1293,8 +1302,13 @@ namespace Episodes_recorder
                 {
                     if (this.listViewEx1.Items.Count != 0)
                     {
-                        string filename = this.Text.Substring(formTitle.Length + 2);
-                        filename = filename.Substring(0, filename.Length - 1);
+                        //标题中的列表名；未打开列表时直接在所选文件夹下新建
+                        string filename = "";
+                        if (this.Text.Length > formTitle.Length)
+                        {
+                            filename = this.Text.Substring(formTitle.Length + 2);
+                            filename = filename.Substring(0, filename.Length - 1);
+                        }
                         if (!Directory.Exists(selectFolder.SelectedPath + "\\" + filename))
                         {
                             Directory.CreateDirectory(selectFolder.SelectedPath + "\\" + filename);

@@ -76,8 +76,10 @@ namespace WinFormListviewAddContrl
             m_tb.BringToFront();
             m_tb.Text = subItem.Text;
 
-            // Handlers are added on every call and only TextChanged is ever removed, so Leave and
-            // KeyPress pile up one more subscription per edit.
+            // Handlers are added on every call; Leave and KeyPress are removed first so that they
+            // stay subscribed once, while TextChanged is removed when the edit ends.
+            m_tb.Leave -= new EventHandler(tb_Leave);
+            m_tb.KeyPress -= new KeyPressEventHandler(m_tb_KeyPress);
             m_tb.Leave+=new EventHandler(tb_Leave);
             m_tb.TextChanged+=new EventHandler(m_tb_TextChanged);
             m_tb.KeyPress+=new KeyPressEventHandler(m_tb_KeyPress);
@@ -104,6 +106,7 @@ namespace WinFormListviewAddContrl
             m_cb.Items.AddRange(listText);
             m_cb.Text = subItem.Text;
 
+            m_cb.Leave -= new EventHandler(lstb_Leave);
             m_cb.Leave += new EventHandler(lstb_Leave);
             m_cb.TextChanged += new EventHandler(m_lstb_TextChanged);
             m_cb.Visible = true;
@@ -120,12 +123,13 @@ namespace WinFormListviewAddContrl
         {
             if (e.Button == MouseButtons.Right)
             {
-                // The cursor is hit-tested rather than e.Location, and a click on empty space
-                // gives a null item here.
+                // The cursor is hit-tested rather than e.Location; a click on empty space gives a
+                // null item and does nothing.
                 Point p = this.PointToClient(Cursor.Position);
                 ListViewItem.ListViewSubItem sub = this.HitTest(p).SubItem;
                 ListViewItem ss1 = this.HitTest(p).Item;
 
+                if (ss1 != null)
                 if (ss1.SubItems[0].Equals(sub))
                 {
                     try
@@ -134,11 +138,11 @@ namespace WinFormListviewAddContrl
                         // it the search uses the title alone.
                         if (ss1.SubItems[1].Text != "选择字幕组")
                         {
-                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + ss1.SubItems[0].Text + "%20" + ss1.SubItems[1].Text);
+                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(ss1.SubItems[0].Text) + "%20" + Uri.EscapeDataString(ss1.SubItems[1].Text));
                         }
                         else
                         {
-                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + ss1.SubItems[0].Text);
+                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(ss1.SubItems[0].Text));
                         }
 
                     }
@@ -194,9 +198,8 @@ namespace WinFormListviewAddContrl
                 {
                     try
                     {
-                        // Reads from the selected item, not the clicked one; this is the same row
-                        // only because the right-click has already selected it.
-                        Clipboard.SetText("《" + this.SelectedItems[0].SubItems[0].Text + "》看到第" + this.SelectedItems[0].SubItems[6].Text + "话了，吐槽：" + this.SelectedItems[0].SubItems[10].Text);
+                        // Reads from the clicked row, also when several rows are selected.
+                        Clipboard.SetText("《" + ss1.SubItems[0].Text + "》看到第" + ss1.SubItems[6].Text + "话了，吐槽：" + ss1.SubItems[10].Text);
                         MessageBox.Show("已复制此条看片进度到剪贴板！", "(-。-)y-゜゜゜", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch
@@ -288,10 +291,11 @@ namespace WinFormListviewAddContrl
         protected override void WndProc(ref Message m)
         {
             // 0x115 and 0x114 are WM_VSCROLL and WM_HSCROLL; scrolling moves the cells away from
-            // the text box, so it is hidden.
+            // the editors, so they are hidden.
             if (m.Msg == 0x115 || m.Msg == 0x114)
             {
                 m_tb.Visible = false;
+                m_cb.Visible = false;
             }
             base.WndProc(ref m);
         }

@@ -33,12 +33,22 @@ namespace Episodes_recorder.Tests
                 new[] { "A [01-12] 合集", "11", "12" },
                 new[] { "A 【14】", "13", "14" },
                 new[] { "A 第24集", "23", "24" },
-                new[] { "A 第25期", "25", "24" }))
+                new[] { "A 第25期", "25", "24" },
+                new[] { "A 第SP话", "0", "0" },
+                new[] { "A 第12/13话", "11", "12" },
+                new[] { "A 第12.5集", "12", "13" },
+                new[] { "A 第01-12集", "11", "12" },
+                new[] { "A 第01-12期", "11", "12" },
+                new[] { "A [01—12]", "11", "12" },
+                new[] { "A 【01~12】", "11", "12" },
+                new[] { "A 【13话】", "12", "13" }))
             {
                 Click(dialog, "button5_Click");
-                Assert.Equal(new[] { true, false, true, true, true, false, true, true, true, false }, Ticks(dialog));
+                Assert.Equal(new[] { true, false, true, true, true, false, true, true, true, false,
+                    false, true, true, true, true, true, true, true }, Ticks(dialog));
                 Click(dialog, "button6_Click");
-                Assert.Equal(new[] { false, true, false, false, false, true, false, false, false, true }, Ticks(dialog));
+                Assert.Equal(new[] { false, true, false, false, false, true, false, false, false, true,
+                    false, false, false, false, false, false, false, false }, Ticks(dialog));
             }
         }
 

@@ -30,6 +30,17 @@ namespace Episodes_recorder.Tests
         }
 
         [Fact]
+        public void AShortLineKeepsTheRecordsAfterIt()
+        {
+            WriteList("追番", Record("A"), new[] { "" }, Record("B"));
+            Start();
+            OpenList("追番");
+            Assert.Equal(new[] { "A", "", "B" }, List.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Answering(() => Click(main, "menuSave_Click"));
+            Assert.EndsWith(Line(Record("B")), File.ReadAllText(ListFile("追番")));
+        }
+
+        [Fact]
         public void MinusDeletesTheListAndRefreshRereadsTheFolder()
         {
             WriteList("甲", Record("A"));
@@ -129,12 +140,17 @@ namespace Episodes_recorder.Tests
         {
             WriteList("追番", Record("Psycho-Pass"), Record("银魂"));
             Start();
-            OpenList("追番");
-            Answering(() => Click(main, "TMCreateNewFolders_Click"), f =>
+            void CreateFolders() => Answering(() => Click(main, "TMCreateNewFolders_Click"), f =>
             {
                 Get<FolderBrowserDialog>(main, "selectFolder").SelectedPath = folder;
                 OK(f);
             }, Cancel);
+            // With no list open, the titles' folders go straight into the folder chosen.
+            AddRecords("进击的巨人");
+            CreateFolders();
+            Assert.True(Directory.Exists(Path.Combine(folder, "进击的巨人")));
+            OpenList("追番");
+            CreateFolders();
             Assert.True(Directory.Exists(Path.Combine(folder, "追番", "Psycho-Pass")));
             Assert.True(Directory.Exists(Path.Combine(folder, "追番", "银魂")));
             Assert.Equal(folder + "\\追番\\银魂", Row(1)[8]);

@@ -95,6 +95,9 @@ namespace Episodes_recorder.Tests
             Assert.Equal("√", Row(0)[9]);
             RightClick(0, 9);
             Assert.Equal("×", Row(0)[9]);
+            // Below the last row there is no cell, and nothing happens.
+            Cursor.Position = List.PointToScreen(new Point(20, List.ClientSize.Height - 5));
+            Call(List, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
             Answering(() => RightClick(0, 10), OK);
             Assert.Equal("《Psycho-Pass》看到第2话了，吐槽：好看", Clipboard.GetText());
 

@@ -26,7 +26,19 @@ namespace Episodes_recorder.Tests
         public void FetchingTheSeasonAddsEachTitleWithItsWeekday(string menuHandler, string worker)
         {
             Start();
-            Fetch(menuHandler, worker);
+            // The list and the window are changed on the thread that owns them: with the check on,
+            // a change from the worker throws and the window is not fitted to the new columns.
+            int width = main.Width;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Fetch(menuHandler, worker);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+            Assert.NotEqual(width, main.Width);
             Assert.Equal(8, List.Items.Count);
             Assert.Equal(new[] { "ONE PIECE", "选择字幕组", "MP4", "GB", "480p", "周日", "0", "0", "C:\\", "×", " " }, Row(0));
             Assert.Equal(new[] { "Psycho-Pass", "周一" }, new[] { Row(1)[0], Row(1)[5] });
