@@ -141,8 +141,7 @@ namespace Episodes_recorder
             {
                 Point p = lv.PointToClient(Cursor.Position);
                 ListViewItem lvs = lv.HitTest(p).Item;//获取当前鼠标点击处的子项
-                //设置点击某一行时，该行被选中（或反选）；点在空白处不变
-                if (lvs != null)
+                //设置点击某一行时，该行被选中（或反选）
                 if (lvs.Checked == false) lvs.Checked = true; else lvs.Checked = false;
             }
         }

@@ -244,7 +244,9 @@ namespace Episodes_recorder
                 while ((linestr = streamReader.ReadLine()) != null)
                 {
                     //分割文件，写入listView
-                    //不足十一项的行（如空行）以空项补齐，后面的记录照常读入
+                    //跳过空行；不足十一项的行以空项补齐，后面的记录照常读入
+                    if (linestr == "")
+                        continue;
                     string[] strAry = (linestr + "‡‡‡‡‡‡‡‡‡‡").Split('‡');
                     this.listViewEx1.Items.Add(new ListViewItem(new String[]{strAry[0]
                         ,strAry[1] ,strAry[2],strAry[3],strAry[4],strAry[5],strAry[6],strAry[7]
@@ -1337,7 +1339,7 @@ namespace Episodes_recorder
                                 System.Diagnostics.Process.Start("explorer.exe", selectFolder.SelectedPath + filename);
                             }
                             else
-                                System.Diagnostics.Process.Start("explorer.exe", selectFolder.SelectedPath + "\\" + filename);
+                                System.Diagnostics.Process.Start("explorer.exe", Path.Combine(selectFolder.SelectedPath, filename));
                         }
                     }
                 }

@@ -32,12 +32,12 @@ namespace Episodes_recorder.Tests
         [Fact]
         public void AShortLineKeepsTheRecordsAfterIt()
         {
-            WriteList("追番", Record("A"), new[] { "" }, Record("B"));
+            WriteList("追番", Record("A"), new[] { "" }, new[] { "C", "极影字幕" }, Record("B"));
             Start();
             OpenList("追番");
-            Assert.Equal(new[] { "A", "", "B" }, List.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "A", "C", "B" }, List.Items.Cast<ListViewItem>().Select(i => i.Text));
             Answering(() => Click(main, "menuSave_Click"));
-            Assert.EndsWith(Line(Record("B")), File.ReadAllText(ListFile("追番")));
+            Assert.Equal(Line(Record("A")) + "\r\nC‡极影字幕‡‡‡‡‡‡‡‡‡\r\n" + Line(Record("B")), File.ReadAllText(ListFile("追番")));
         }
 
         [Fact]
