@@ -44,7 +44,7 @@ namespace WinFormListviewAddContrl
         /// Shows the folder picker seeded with the cell's current path and writes back whatever
         /// path the dialog ends with, so cancelling keeps the seeded path.
         /// </summary>
-        private void selF(ListViewItem.ListViewSubItem subItem)
+        private void selectFolder(ListViewItem.ListViewSubItem subItem)
         {
             if (SelectedItems.Count <= 0)
                 return;
@@ -64,14 +64,12 @@ namespace WinFormListviewAddContrl
         /// Shows the shared text box over the cell and binds it to the sub-item through Tag; edits
         /// are written to the cell on every keystroke, not on commit.
         /// </summary>
-        private void editTB(ListViewItem.ListViewSubItem subItem, Rectangle wz)
+        private void editTB(ListViewItem.ListViewSubItem subItem, Rectangle bounds)
         {
             if (SelectedItems.Count <= 0)
                 return;
 
-            Rectangle realWZ = wz;
-
-            m_tb.Bounds = realWZ;
+            m_tb.Bounds = bounds;
             m_tb.BorderStyle = BorderStyle.None;
             m_tb.BringToFront();
             m_tb.Text = subItem.Text;
@@ -93,22 +91,20 @@ namespace WinFormListviewAddContrl
         /// Same as the text editor but with a dropdown; typed text autocompletes against the given
         /// list, and any text, listed or not, is copied into the cell.
         /// </summary>
-        private void editCB(ListViewItem.ListViewSubItem subItem, Rectangle rt, string[] listText)
+        private void editCB(ListViewItem.ListViewSubItem subItem, Rectangle bounds, string[] listText)
         {
             if (SelectedItems.Count <= 0)
                 return;
 
-            Rectangle realWZ = rt;
-
-            m_cb.Bounds = realWZ;
+            m_cb.Bounds = bounds;
             m_cb.BringToFront();
             m_cb.Items.Clear();
             m_cb.Items.AddRange(listText);
             m_cb.Text = subItem.Text;
 
-            m_cb.Leave -= new EventHandler(lstb_Leave);
-            m_cb.Leave += new EventHandler(lstb_Leave);
-            m_cb.TextChanged += new EventHandler(m_lstb_TextChanged);
+            m_cb.Leave -= new EventHandler(cb_Leave);
+            m_cb.Leave += new EventHandler(cb_Leave);
+            m_cb.TextChanged += new EventHandler(m_cb_TextChanged);
             m_cb.Visible = true;
             m_cb.Tag = subItem;
             m_cb.Select();
@@ -127,22 +123,22 @@ namespace WinFormListviewAddContrl
                 // null item and does nothing.
                 Point p = this.PointToClient(Cursor.Position);
                 ListViewItem.ListViewSubItem sub = this.HitTest(p).SubItem;
-                ListViewItem ss1 = this.HitTest(p).Item;
+                ListViewItem item = this.HitTest(p).Item;
 
-                if (ss1 != null)
-                if (ss1.SubItems[0].Equals(sub))
+                if (item != null)
+                if (item.SubItems[0].Equals(sub))
                 {
                     try
                     {
                         // The group cell holds this placeholder text until a group is picked; with
                         // it the search uses the title alone.
-                        if (ss1.SubItems[1].Text != "选择字幕组")
+                        if (item.SubItems[1].Text != "选择字幕组")
                         {
-                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(ss1.SubItems[0].Text) + "%20" + Uri.EscapeDataString(ss1.SubItems[1].Text));
+                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(item.SubItems[0].Text) + "%20" + Uri.EscapeDataString(item.SubItems[1].Text));
                         }
                         else
                         {
-                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(ss1.SubItems[0].Text));
+                            Process.Start("http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(item.SubItems[0].Text));
                         }
 
                     }
@@ -150,56 +146,56 @@ namespace WinFormListviewAddContrl
                     { }
                 }
 
-                else if (ss1.SubItems[6].Equals(sub))
+                else if (item.SubItems[6].Equals(sub))
                 {
                     try
                     {
                         // Bumps the watched count by one; a non-numeric value, or 32767 which
                         // overflows Int16, throws and leaves the cell unchanged.
-                        ss1.SubItems[6].Text = Convert.ToString(Convert.ToInt16(ss1.SubItems[6].Text) + 1);
+                        item.SubItems[6].Text = Convert.ToString(Convert.ToInt16(item.SubItems[6].Text) + 1);
 
                     }
                     catch
                     { }
                 }
-                else if (ss1.SubItems[7].Equals(sub))
+                else if (item.SubItems[7].Equals(sub))
                 {
                     try
                     {
                         // Counts files in the folder column whose extension is the format column,
                         // e.g. format MKV gives the pattern "*.MKV".
-                        ss1.SubItems[7].Text = Convert.ToString(System.IO.Directory.GetFiles(ss1.SubItems[8].Text, "*." + ss1.SubItems[2].Text).Length);
+                        item.SubItems[7].Text = Convert.ToString(System.IO.Directory.GetFiles(item.SubItems[8].Text, "*." + item.SubItems[2].Text).Length);
 
                     }
                     catch
                     { }
                 }
-                else if (ss1.SubItems[8].Equals(sub))
+                else if (item.SubItems[8].Equals(sub))
                 {
                     try
                     {
-                        System.Diagnostics.Process.Start("explorer.exe", ss1.SubItems[8].Text);
+                        System.Diagnostics.Process.Start("explorer.exe", item.SubItems[8].Text);
                     }
                     catch
                     { }
                 }
-                else if (ss1.SubItems[9].Equals(sub))
+                else if (item.SubItems[9].Equals(sub))
                 {
-                    if (ss1.SubItems[9].Text == "×")
+                    if (item.SubItems[9].Text == "×")
                     {
-                        ss1.SubItems[9].Text = "√";
+                        item.SubItems[9].Text = "√";
                     }
                     else
                     {
-                        ss1.SubItems[9].Text = "×";
+                        item.SubItems[9].Text = "×";
                     }
                 }
-                else if (ss1.SubItems[10].Equals(sub))
+                else if (item.SubItems[10].Equals(sub))
                 {
                     try
                     {
                         // Reads from the clicked row, also when several rows are selected.
-                        Clipboard.SetText("《" + ss1.SubItems[0].Text + "》看到第" + ss1.SubItems[6].Text + "话了，吐槽：" + ss1.SubItems[10].Text);
+                        Clipboard.SetText("《" + item.SubItems[0].Text + "》看到第" + item.SubItems[6].Text + "话了，吐槽：" + item.SubItems[10].Text);
                         MessageBox.Show("已复制此条看片进度到剪贴板！", "(-。-)y-゜゜゜", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch
@@ -227,10 +223,10 @@ namespace WinFormListviewAddContrl
 
             Point p = this.PointToClient(Cursor.Position);
             ListViewItem.ListViewSubItem sub = this.HitTest(p).SubItem;
-            ListViewItem ss1 = this.HitTest(p).Item;
+            ListViewItem item = this.HitTest(p).Item;
             if (sub != null)
             {
-                if (ss1.SubItems[1].Equals(sub))
+                if (item.SubItems[1].Equals(sub))
                 {
                     string[] s = { "RAW", "极影字幕", "Dymy", "轻之国度", "澄空学园", "华盟字幕社", "SOSG", "HKG字幕組", "HKG.裏.字幕組", "异域字幕组", "DA同音爱漫", "APTX4869", "恶魔岛字幕组", "漫游字幕组", "漫游连载组PSS", "漫游FREEWIND工作室",
                         "WOLF字幕组","TDGASS","动漫国字幕组","动漫花园","极速字幕","LAC字幕组","雪飘","FLsnow","灵风FOSKY工作室","曙光社","空岛动漫","X2字幕组","#CHAT RUMBLE#","PPX字幕组","旋风字幕组","猪猪字幕组","C.C动漫","散漫舍",
@@ -238,50 +234,50 @@ namespace WinFormListviewAddContrl
                     "OUR字幕组"};
                     // Combo width is taken from the column, and height from the row, since a combo
                     // box cannot be shorter than its font needs.
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[1].Width, ss1.Bounds.Height), s);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[1].Width, item.Bounds.Height), s);
                 }
-                else if (ss1.SubItems[2].Equals(sub))
+                else if (item.SubItems[2].Equals(sub))
                 {
                     string[] s1 = { "MP4", "RMVB", "MKV", "WMV", "AVI" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[2].Width, ss1.Bounds.Height), s1);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[2].Width, item.Bounds.Height), s1);
                 }
-                else if (ss1.SubItems[3].Equals(sub))
+                else if (item.SubItems[3].Equals(sub))
                 {
                     string[] s2 = { "GB", "BIG5", "GB&BIG5", "JPN", "GB&JPN","BIG5&JPN" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[3].Width, ss1.Bounds.Height), s2);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[3].Width, item.Bounds.Height), s2);
                 }
-                else if (ss1.SubItems[4].Equals(sub))
+                else if (item.SubItems[4].Equals(sub))
                 {
                     string[] s3 = { "480p", "720p", "1080p", "其他" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[4].Width, ss1.Bounds.Height), s3);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[4].Width, item.Bounds.Height), s3);
                 }
-                else if (ss1.SubItems[5].Equals(sub))
+                else if (item.SubItems[5].Equals(sub))
                 {
                     string[] s4 = { "未知", "周一", "周二", "周三", "周四", "周五", "周六", "周日" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[5].Width, ss1.Bounds.Height), s4);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[5].Width, item.Bounds.Height), s4);
                 }
-                else if (ss1.SubItems[6].Equals(sub))
+                else if (item.SubItems[6].Equals(sub))
                 {
                     string[] s5 = { "1", "2", "3", "4", "5","6","7","8","9","10","11","12","13","14","15","16",
                                     "17","18","19","20","21","22","23","24","25","26"};
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[6].Width, ss1.Bounds.Height), s5);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[6].Width, item.Bounds.Height), s5);
                 }
-                else if (ss1.SubItems[7].Equals(sub))
+                else if (item.SubItems[7].Equals(sub))
                 {
                     string[] s5 = { "1", "2", "3", "4", "5","6","7","8","9","10","11","12","13","14","15","16",
                                     "17","18","19","20","21","22","23","24","25","26"};
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[7].Width, ss1.Bounds.Height), s5);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[7].Width, item.Bounds.Height), s5);
                 }
-                else if (ss1.SubItems[8].Equals(sub))
+                else if (item.SubItems[8].Equals(sub))
                 {
-                    selF(sub);
+                    selectFolder(sub);
                 }
                 else
                 {
                     // Column 0's sub-item bounds span the whole row, so the first column's editor
                     // is sized from the column width instead.
-                    if(ss1.SubItems[0].Equals(sub))
-                    editTB(sub, new Rectangle(ss1.Bounds.Left + 3, ss1.Bounds.Top + 1, Columns[0].Width - 3, sub.Bounds.Height - 3));
+                    if(item.SubItems[0].Equals(sub))
+                    editTB(sub, new Rectangle(item.Bounds.Left + 3, item.Bounds.Top + 1, Columns[0].Width - 3, sub.Bounds.Height - 3));
                     else
                         editTB(sub, new Rectangle(sub.Bounds.Left + 3, sub.Bounds.Top + 1, sub.Bounds.Width - 3, sub.Bounds.Height - 3));
                 }
@@ -330,12 +326,12 @@ namespace WinFormListviewAddContrl
         /// <summary>
         /// Only detaches live updating; the combo itself is hidden by the next mouse press.
         /// </summary>
-        private void lstb_Leave(object sender, EventArgs e)
+        private void cb_Leave(object sender, EventArgs e)
         {
-            m_cb.TextChanged -= new EventHandler(m_lstb_TextChanged);
+            m_cb.TextChanged -= new EventHandler(m_cb_TextChanged);
         }
 
-        private void m_lstb_TextChanged(object sender, EventArgs e)
+        private void m_cb_TextChanged(object sender, EventArgs e)
         {
 
             if (sender as ComboBox != null)
