@@ -40,20 +40,20 @@ namespace Common
                 (mylistview.ListViewItemSorter as ListViewColumnSorter).Order = SortOrder.Ascending;
             }
             // Perform the sort with these new sort options.
-            ((ListView)sender).Sort();
+            mylistview.Sort();
             // Rows are recoloured after every sort because the alternating banding follows display
             // position, which the sort has just changed.
             for (int i = 0; i < mylistview.Items.Count; i++)
             {
-                ListViewItem aa = mylistview.Items[i];
+                ListViewItem item = mylistview.Items[i];
                 // Even indexes get AliceBlue and odd ones White, e.g. rows 0, 2, 4 are blue.
-                if (aa.Index % 2 == 0)
+                if (item.Index % 2 == 0)
                 {
-                    aa.BackColor = System.Drawing.Color.AliceBlue;
+                    item.BackColor = System.Drawing.Color.AliceBlue;
                 }
                 else
                 {
-                    aa.BackColor = System.Drawing.Color.White;
+                    item.BackColor = System.Drawing.Color.White;
                 }
             }
         }
