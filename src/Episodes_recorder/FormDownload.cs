@@ -46,13 +46,13 @@ namespace Episodes_recorder
         /// </summary>
         string torrents = null;
 
-        // 读取rss
-        public void ReadRss(string RssURL, string Seen, string DL)
+        // 读取搜索页
+        public void ReadSearchPage(string searchUrl, string Seen, string DL)
         {
-            // Despite the name, the response is parsed as the index's HTML search page, not as an
-            // RSS feed. Each result row becomes one list item in the form { title, relative link,
-            // Seen, DL }, with Seen and DL copied unchanged from the watch-list row.
-            WebRequest wRequest = WebRequest.Create(RssURL);
+            // The response is parsed as the index's HTML search page. Each result row becomes one
+            // list item in the form { title, relative link, Seen, DL }, with Seen and DL copied
+            // unchanged from the watch-list row.
+            WebRequest wRequest = WebRequest.Create(searchUrl);
             HttpWebResponse wResponse = wRequest.GetResponse() as HttpWebResponse;
             StreamReader sReader;
             Stream sStream = wResponse.GetResponseStream();
@@ -154,8 +154,7 @@ namespace Episodes_recorder
         /// </summary>
         private void bgw_DoWork(object sender, DoWorkEventArgs e)
         {
-            int idRead = Main.table.Rows.Count;
-            for (int i = 0; i < idRead; i++)
+            for (int i = 0; i < Main.table.Rows.Count; i++)
             {
                 try
                 {
@@ -164,7 +163,7 @@ namespace Episodes_recorder
                     // space (%20) into a single search string.
                     if (cbSub.Checked == false && cbOther.Checked == false)
                     {
-                        ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                        ReadSearchPage(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                     }
                     else if (cbSub.Checked == true && cbOther.Checked == false)
                     {
@@ -172,16 +171,16 @@ namespace Episodes_recorder
                         // empty Sub value. The search then falls back to the title alone.
                         if (Main.table.Rows[i]["Sub"].ToString() == "选择字幕组" | Main.table.Rows[i]["Sub"].ToString() == "")
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadSearchPage(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
                         else
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(Main.table.Rows[i]["Sub"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadSearchPage(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(Main.table.Rows[i]["Sub"].ToString()), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
                     }
                     else if (cbSub.Checked == false && cbOther.Checked == true)
                     {
-                        ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                        ReadSearchPage(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                     }
                     else
                     {
@@ -189,11 +188,11 @@ namespace Episodes_recorder
                         // keywords are still appended.
                         if (Main.table.Rows[i]["Sub"].ToString() == "选择字幕组" | Main.table.Rows[i]["Sub"].ToString() == "")
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadSearchPage(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
                         else
                         {
-                            ReadRss(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(Main.table.Rows[i]["Sub"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
+                            ReadSearchPage(@"http://bt.ktxp.com/search.php?keyword=" + Uri.EscapeDataString(Main.table.Rows[i]["Title"].ToString()) + "%20" + Uri.EscapeDataString(Main.table.Rows[i]["Sub"].ToString()) + "%20" + Uri.EscapeDataString(txtOther.Text), Main.table.Rows[i]["Seen"].ToString(), Main.table.Rows[i]["DL"].ToString());
                         }
 
                     }
@@ -349,39 +348,38 @@ namespace Episodes_recorder
         /// </summary>
         private static int ChineseToArab(string strChinese)
         {
-            string rightStrChina = "零一二三四五六七八九";
+            string digits = "零一二三四五六七八九";
             string[] arrBase = { "十", "百", "千" };
-            string[] arrLargeBase = { "万", "亿" };
-            int rightIntChina = 0;
+            int result = 0;
 
             // A leading 十 means "ten", with no digit before it. Without this step "十二" would come
             // out as 2 instead of 12.
             if (strChinese.IndexOf(arrBase[0]) == 0)
-                rightIntChina = 10;
+                result = 10;
 
             // Every 零 is removed before matching. For example, "一百零五" becomes "一百五", giving 100
             // plus a trailing 5, which is 105.
-            strChinese = Regex.Replace(strChinese, rightStrChina[0].ToString(), "");
+            strChinese = Regex.Replace(strChinese, digits[0].ToString(), "");
 
-            if (Regex.IsMatch(strChinese, "([" + rightStrChina + "])$"))
+            if (Regex.IsMatch(strChinese, "([" + digits + "])$"))
             {
-                // The digit's value is its position in rightStrChina. For example, 三 is at index
+                // The digit's value is its position in digits. For example, 三 is at index
                 // 3.
-                rightIntChina += rightStrChina.IndexOf(Regex.Match(strChinese, "([" + rightStrChina + "])$").Value[0]);
+                result += digits.IndexOf(Regex.Match(strChinese, "([" + digits + "])$").Value[0]);
             }
-            if (Regex.IsMatch(strChinese, "([" + rightStrChina + "])" + arrBase[0]))
+            if (Regex.IsMatch(strChinese, "([" + digits + "])" + arrBase[0]))
             {
-                rightIntChina += rightStrChina.IndexOf(Regex.Match(strChinese, "([" + rightStrChina + "])" + arrBase[0]).Value[0]) * 10;
+                result += digits.IndexOf(Regex.Match(strChinese, "([" + digits + "])" + arrBase[0]).Value[0]) * 10;
             }
-            if (Regex.IsMatch(strChinese, "([" + rightStrChina + "])" + arrBase[1]))
+            if (Regex.IsMatch(strChinese, "([" + digits + "])" + arrBase[1]))
             {
-                rightIntChina += rightStrChina.IndexOf(Regex.Match(strChinese, "([" + rightStrChina + "])" + arrBase[1]).Value[0]) * 100;
+                result += digits.IndexOf(Regex.Match(strChinese, "([" + digits + "])" + arrBase[1]).Value[0]) * 100;
             }
-            if (Regex.IsMatch(strChinese, "([" + rightStrChina + "])" + arrBase[2]))
+            if (Regex.IsMatch(strChinese, "([" + digits + "])" + arrBase[2]))
             {
-                rightIntChina += rightStrChina.IndexOf(Regex.Match(strChinese, "([" + rightStrChina + "])" + arrBase[2]).Value[0]) * 1000;
+                result += digits.IndexOf(Regex.Match(strChinese, "([" + digits + "])" + arrBase[2]).Value[0]) * 1000;
             }
-            return rightIntChina;
+            return result;
         }
 
         private void button5_Click(object sender, EventArgs e)
@@ -418,11 +416,11 @@ namespace Episodes_recorder
         }
         /// <summary>
         /// Re-ticks the list from scratch. Each item is first unchecked, then checked if any
-        /// episode number in its title is greater than the value in subitem haha. haha must be 2
-        /// (Seen) or 3 (DL). The 第…话, 第…集 and 第…期 forms are tried in that order and only the first
+        /// episode number in its title is greater than the value in subitem subItemIndex, which
+        /// must be 2 (Seen) or 3 (DL). The 第…话, 第…集 and 第…期 forms are tried in that order and only the first
         /// form present is used. The [..] and 【..】 forms are always examined in addition.
         /// </summary>
-        private void compare(short haha)
+        private void compare(short subItemIndex)
         {
             foreach (ListViewItem item in lv.Items)
             {
@@ -435,14 +433,13 @@ namespace Episodes_recorder
                 Regex reg5 = new Regex("[0-9][0-9,.]*", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 // Converts the title to Simplified Chinese so that traditional characters such as
                 // 話 also match the simplified patterns.
-                string s1 = Strings.StrConv(item.SubItems[0].Text, Microsoft.VisualBasic.VbStrConv.SimplifiedChinese, 0);
-                int i2;
+                string title = Strings.StrConv(item.SubItems[0].Text, Microsoft.VisualBasic.VbStrConv.SimplifiedChinese, 0);
                 // The Seen/DL text must parse as an integer. Otherwise Convert.ToInt32 throws and
                 // the remaining items are not processed.
-                i2 = Convert.ToInt32(item.SubItems[haha].Text);
-                if (reg0.Matches(s1).Count > 0)
+                int lastEpisode = Convert.ToInt32(item.SubItems[subItemIndex].Text);
+                if (reg0.Matches(title).Count > 0)
                 {
-                    foreach (Match mc in reg0.Matches(s1))
+                    foreach (Match mc in reg0.Matches(title))
                     {
                         string str = mc.Value;
                         string str2 = str.Replace("第", "").Replace("话", "");
@@ -453,7 +450,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('/');//例：256话/第256话
                             if (IsNum(a[0]))
                             {
-                                if (System.Convert.ToInt32(reg5.Match(a[0]).Value) > i2)
+                                if (System.Convert.ToInt32(reg5.Match(a[0]).Value) > lastEpisode)
                                 {
                                     item.Checked=true;
                                 }
@@ -464,7 +461,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('-');//例：208-219话
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(reg5.Match(a[1]).Value) > i2)
+                                if (Convert.ToInt32(reg5.Match(a[1]).Value) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -472,7 +469,7 @@ namespace Episodes_recorder
                         }
                         else if (str.Contains("一") | str.Contains("二") | str.Contains("三") | str.Contains("四") | str.Contains("五") | str.Contains("六") | str.Contains("七") | str.Contains("八") | str.Contains("九") | str.Contains("十") | str.Contains("零") | str.Contains("〇"))
                         {
-                            if (ChineseToArab(str2) > i2)
+                            if (ChineseToArab(str2) > lastEpisode)
                             {
                                 item.Checked = true;
                             }
@@ -482,7 +479,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('—');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -493,7 +490,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('~');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -503,16 +500,16 @@ namespace Episodes_recorder
                         {
                             // Plain form such as "第12.5话". The first run of digits, commas and
                             // dots is parsed as a double, so 12.5 > 12 ticks the item.
-                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > i2)
+                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > lastEpisode)
                             {
                                 item.Checked = true;
                             }
                         }
                     }
                 }
-                else if (reg1.Matches(s1).Count > 0)
+                else if (reg1.Matches(title).Count > 0)
                 {
-                    foreach (Match mc in reg1.Matches(s1))
+                    foreach (Match mc in reg1.Matches(title))
                     {
                         string str = mc.Value;
                         string str2 = str.Replace("第", "").Replace("集", "");
@@ -521,7 +518,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('-');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(reg5.Match(a[1]).Value) > i2)
+                                if (Convert.ToInt32(reg5.Match(a[1]).Value) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -529,7 +526,7 @@ namespace Episodes_recorder
                         }
                         else if (str.Contains("一") | str.Contains("二") | str.Contains("三") | str.Contains("四") | str.Contains("五") | str.Contains("六") | str.Contains("七") | str.Contains("八") | str.Contains("九") | str.Contains("十") | str.Contains("零") | str.Contains("〇"))
                         {
-                            if (ChineseToArab(str2) > i2)
+                            if (ChineseToArab(str2) > lastEpisode)
                             {
                                 item.Checked = true;
                             }
@@ -539,7 +536,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('—');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -550,7 +547,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('~');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -558,16 +555,16 @@ namespace Episodes_recorder
                         }
                         else
                         {
-                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > i2)
+                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > lastEpisode)
                             {
                                 item.Checked = true;
                             }
                         }
                     }
                 }
-                else if (reg4.Matches(s1).Count > 0)
+                else if (reg4.Matches(title).Count > 0)
                 {
-                    foreach (Match mc in reg4.Matches(s1))
+                    foreach (Match mc in reg4.Matches(title))
                     {
                         string str = mc.Value;
                         string str2 = str.Replace("第", "").Replace("期", "");
@@ -576,7 +573,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('-');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -584,7 +581,7 @@ namespace Episodes_recorder
                         }
                         else if (str.Contains("一") | str.Contains("二") | str.Contains("三") | str.Contains("四") | str.Contains("五") | str.Contains("六") | str.Contains("七") | str.Contains("八") | str.Contains("九") | str.Contains("十") | str.Contains("零") | str.Contains("〇"))
                         {
-                            if (ChineseToArab(str2) > i2)
+                            if (ChineseToArab(str2) > lastEpisode)
                             {
                                 item.Checked = true;
                             }
@@ -594,7 +591,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('—');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -605,7 +602,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('~');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -613,7 +610,7 @@ namespace Episodes_recorder
                         }
                         else
                         {
-                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > i2)
+                            if (reg5.IsMatch(str) && Convert.ToDouble(reg5.Match(str).Value) > lastEpisode)
                             {
                                 item.Checked = true;
                             }
@@ -623,9 +620,9 @@ namespace Episodes_recorder
                 // Bracket forms are checked even when a 第… form already matched, so either one can
                 // tick the item. Example: "[12]" compares 12, and "[01-12]" compares the range
                 // end, 12.
-                if (reg2.Matches(s1).Count > 0)
+                if (reg2.Matches(title).Count > 0)
                 {
-                    foreach (Match mc in reg2.Matches(s1))
+                    foreach (Match mc in reg2.Matches(title))
                     {
                         string str = mc.Value;
                         string str2 = str.Replace("[", "").Replace("]", "");
@@ -634,7 +631,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('-');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -642,12 +639,9 @@ namespace Episodes_recorder
                         }
                         else if (str2 != "" && IsNum(str2))
                         {
-                            if (IsNum(str2))
+                            if (Convert.ToInt32(str2) > lastEpisode)
                             {
-                                if (Convert.ToInt32(str2) > i2)
-                                {
-                                    item.Checked = true;
-                                }
+                                item.Checked = true;
                             }
                         }
                         else if (str2.Contains("—"))
@@ -655,7 +649,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('—');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -666,7 +660,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('~');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -676,9 +670,9 @@ namespace Episodes_recorder
                 }
                 // Same rules for full-width brackets, plus a "【12话】" form handled in the last
                 // branch.
-                if (reg3.Matches(s1).Count > 0)
+                if (reg3.Matches(title).Count > 0)
                 {
-                    foreach (Match mc in reg3.Matches(s1))
+                    foreach (Match mc in reg3.Matches(title))
                     {
                         string str = mc.Value;
                         string str2 = str.Replace("【", "").Replace("】", "");
@@ -687,7 +681,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('-');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -695,12 +689,9 @@ namespace Episodes_recorder
                         }
                         else if (str2 != "" && IsNum(str2))
                         {
-                            if (IsNum(str2))
+                            if (Convert.ToInt32(str2) > lastEpisode)
                             {
-                                if (Convert.ToInt32(str2) > i2)
-                                {
-                                    item.Checked = true;
-                                }
+                                item.Checked = true;
                             }
                         }
                         else if (str2.Contains("—"))
@@ -708,7 +699,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('—');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -719,7 +710,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('~');
                             if (IsNum(a[1]))
                             {
-                                if (Convert.ToInt32(a[1]) > i2)
+                                if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
@@ -729,7 +720,7 @@ namespace Episodes_recorder
                         {
                             if (IsNum(str2.Replace("话", "")))
                             {
-                                if (Convert.ToInt32(str2.Replace("话", "")) > i2)
+                                if (Convert.ToInt32(str2.Replace("话", "")) > lastEpisode)
                                 {
                                     item.Checked = true;
                                 }
