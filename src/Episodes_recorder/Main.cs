@@ -68,15 +68,12 @@ namespace Episodes_recorder
             if (Directory.Exists(Application.StartupPath + "\\lists\\"))
             {
                 //记录文件名
-                string file;
-                //记录文件名
                 string list_name;
                 //遍历读取并写入listBox
                 string[] names = Directory.GetFiles(Application.StartupPath + "\\lists", "*.er");
                 foreach (string item in names)
                 {
-                    file = item;
-                    list_name = file.Remove(0, Application.StartupPath.Length + 7);
+                    list_name = item.Remove(0, Application.StartupPath.Length + 7);
                     list_name = list_name.Remove(list_name.Length - 3, 3);
                     listsBox.Items.Add(list_name);
                 }
@@ -95,10 +92,10 @@ namespace Episodes_recorder
                 if (ConfigMgrTest.Config.GetConfigData("AutoSaveState", "") == "True")
                 {
                     Main.autoSaveState = true;//赋值
-                    this.Top = (int)Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Top", ""));
-                    this.Left = (int)Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Left", ""));
-                    this.Width = (int)Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Width", ""));
-                    this.Height = (int)Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Height", ""));//记录窗口大小
+                    this.Top = Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Top", ""));
+                    this.Left = Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Left", ""));
+                    this.Width = Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Width", ""));
+                    this.Height = Convert.ToInt16(ConfigMgrTest.Config.GetConfigData("Height", ""));//记录窗口大小
                 }
                 //自动加载上次打开列表
                 if (ConfigMgrTest.Config.GetConfigData("AutoReadList", "") == "True")
@@ -525,15 +522,12 @@ namespace Episodes_recorder
             try
             {
                 //记录文件名
-                string file;
-                //记录文件名
                 string list_name;
                 //遍历读取并写入listBox
                 string[] names = Directory.GetFiles(@".\lists", "*.er");
                 foreach (string item in names)
                 {
-                    file = item;
-                    list_name = file.Remove(0, 8);
+                    list_name = item.Remove(0, 8);
                     list_name = list_name.Remove(list_name.Length - 3, 3);
                     listsBox.Items.Add(list_name);
                 }
@@ -702,14 +696,14 @@ namespace Episodes_recorder
             if (this.listsBox.SelectedItems.Count >= 1)
             {
                 int i = listsBox.SelectedIndex;
-                string strFloor = listsBox.Items[i].ToString();
+                string selectedName = listsBox.Items[i].ToString();
                 Rectangle rectangle = listsBox.GetItemRectangle(i);
                 editBox.Parent = listsBox;
                 editBox.BorderStyle = BorderStyle.None;
                 editBox.Bounds = rectangle;
                 editBox.Size = new System.Drawing.Size(rectangle.Width, rectangle.Height);
                 editBox.Visible = true;
-                editBox.Text = strFloor;
+                editBox.Text = selectedName;
                 editBox.Focus();
                 editBox.SelectAll();
             }
@@ -777,12 +771,12 @@ namespace Episodes_recorder
                     MatchCollection matches0 = regex0.Matches(str);
                     if (matches0.Count > 0)
                     {
-                        string aaa1 = matches0[0].Value;
+                        string dayBlock = matches0[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         this.listViewEx1.BeginUpdate();
                         for (int i = 0; i < matches1.Count; i++)
                         {
@@ -796,12 +790,12 @@ namespace Episodes_recorder
                     MatchCollection matches2 = regex2.Matches(str);
                     if (matches2.Count > 0)
                     {
-                        string aaa1 = matches2[0].Value;
+                        string dayBlock = matches2[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -814,12 +808,12 @@ namespace Episodes_recorder
                     MatchCollection matches3 = regex3.Matches(str);
                     if (matches3.Count > 0)
                     {
-                        string aaa1 = matches3[0].Value;
+                        string dayBlock = matches3[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -832,12 +826,12 @@ namespace Episodes_recorder
                     MatchCollection matches4 = regex4.Matches(str);
                     if (matches4.Count > 0)
                     {
-                        string aaa1 = matches4[0].Value;
+                        string dayBlock = matches4[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -849,12 +843,12 @@ namespace Episodes_recorder
                     MatchCollection matches5 = regex5.Matches(str);
                     if (matches5.Count > 0)
                     {
-                        string aaa1 = matches5[0].Value;
+                        string dayBlock = matches5[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -866,12 +860,12 @@ namespace Episodes_recorder
                     MatchCollection matches6 = regex6.Matches(str);
                     if (matches6.Count > 0)
                     {
-                        string aaa1 = matches6[0].Value;
+                        string dayBlock = matches6[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -884,12 +878,12 @@ namespace Episodes_recorder
                     MatchCollection matches7 = regex7.Matches(str);
                     if (matches7.Count > 0)
                     {
-                        string aaa1 = matches7[0].Value;
+                        string dayBlock = matches7[0].Value;
 
 
                         String pattern1 = @"nk\"">(.*)</a>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -944,12 +938,12 @@ namespace Episodes_recorder
                     MatchCollection matches0 = regex0.Matches(str);
                     if (matches0.Count > 0)
                     {
-                        string aaa0 = matches0[0].Value;
+                        string dayBlock = matches0[0].Value;
 
 
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa0);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         this.listViewEx1.BeginUpdate();
                         for (int i = 0; i < matches1.Count; i++)
                         {
@@ -963,10 +957,10 @@ namespace Episodes_recorder
                     MatchCollection matches2 = regex2.Matches(str);
                     if (matches2.Count > 0)
                     {
-                        string aaa1 = matches2[0].Value;
+                        string dayBlock = matches2[0].Value;
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -979,11 +973,11 @@ namespace Episodes_recorder
                     MatchCollection matches3 = regex3.Matches(str);
                     if (matches3.Count > 0)
                     {
-                        string aaa1 = matches3[0].Value;
+                        string dayBlock = matches3[0].Value;
 
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -996,11 +990,11 @@ namespace Episodes_recorder
                     MatchCollection matches4 = regex4.Matches(str);
                     if (matches4.Count > 0)
                     {
-                        string aaa1 = matches4[0].Value;
+                        string dayBlock = matches4[0].Value;
 
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -1012,11 +1006,11 @@ namespace Episodes_recorder
                     MatchCollection matches5 = regex5.Matches(str);
                     if (matches5.Count > 0)
                     {
-                        string aaa1 = matches5[0].Value;
+                        string dayBlock = matches5[0].Value;
 
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -1028,12 +1022,12 @@ namespace Episodes_recorder
                     MatchCollection matches6 = regex6.Matches(str);
                     if (matches6.Count > 0)
                     {
-                        string aaa1 = matches6[0].Value;
+                        string dayBlock = matches6[0].Value;
 
 
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
@@ -1046,11 +1040,11 @@ namespace Episodes_recorder
                     MatchCollection matches7 = regex7.Matches(str);
                     if (matches7.Count > 0)
                     {
-                        string aaa1 = matches7[0].Value;
+                        string dayBlock = matches7[0].Value;
 
                         String pattern1 = @"class=""nav"">(.*)</a></p>[\S\s]*?class=""nav""><small><em>(.*)</em>";
                         Regex regex1 = new Regex(pattern1, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                        MatchCollection matches1 = regex1.Matches(aaa1);
+                        MatchCollection matches1 = regex1.Matches(dayBlock);
                         for (int i = 0; i < matches1.Count; i++)
                         {
                             listViewEx1.Items.Add(new ListViewItem(new String[]{matches1[i].Groups[1].Value
