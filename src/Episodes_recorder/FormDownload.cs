@@ -140,9 +140,9 @@ namespace Episodes_recorder
             if (lv.SelectedItems.Count != 0)
             {
                 Point p = lv.PointToClient(Cursor.Position);
-                ListViewItem lvs = lv.HitTest(p).Item;//获取当前鼠标点击处的子项
+                ListViewItem item = lv.HitTest(p).Item;//获取当前鼠标点击处的子项
                 //设置点击某一行时，该行被选中（或反选）
-                if (lvs.Checked == false) lvs.Checked = true; else lvs.Checked = false;
+                if (item.Checked == false) item.Checked = true; else item.Checked = false;
             }
         }
 

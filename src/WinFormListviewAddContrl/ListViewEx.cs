@@ -228,45 +228,45 @@ namespace WinFormListviewAddContrl
             {
                 if (item.SubItems[1].Equals(sub))
                 {
-                    string[] s = { "RAW", "极影字幕", "Dymy", "轻之国度", "澄空学园", "华盟字幕社", "SOSG", "HKG字幕組", "HKG.裏.字幕組", "异域字幕组", "DA同音爱漫", "APTX4869", "恶魔岛字幕组", "漫游字幕组", "漫游连载组PSS", "漫游FREEWIND工作室",
+                    string[] groups = { "RAW", "极影字幕", "Dymy", "轻之国度", "澄空学园", "华盟字幕社", "SOSG", "HKG字幕組", "HKG.裏.字幕組", "异域字幕组", "DA同音爱漫", "APTX4869", "恶魔岛字幕组", "漫游字幕组", "漫游连载组PSS", "漫游FREEWIND工作室",
                         "WOLF字幕组","TDGASS","动漫国字幕组","动漫花园","极速字幕","LAC字幕组","雪飘","FLsnow","灵风FOSKY工作室","曙光社","空岛动漫","X2字幕组","#CHAT RUMBLE#","PPX字幕组","旋风字幕组","猪猪字幕组","C.C动漫","散漫舍",
                         "萌月字幕组","天の字幕組","炎鸟字幕组","流雲字幕組","悠哈璃羽字幕社","牧云字幕组","神奇字幕组","幻樱字幕组","月舞字幕组","C.C动漫","Tsubasa字幕组","WLGO","下午茶字幕组","动漫先锋","动漫之家","光荣字幕组","幻樱砂之团","KPDM","竹零",
                     "OUR字幕组"};
                     // Combo width is taken from the column, and height from the row, since a combo
                     // box cannot be shorter than its font needs.
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[1].Width, item.Bounds.Height), s);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[1].Width, item.Bounds.Height), groups);
                 }
                 else if (item.SubItems[2].Equals(sub))
                 {
-                    string[] s1 = { "MP4", "RMVB", "MKV", "WMV", "AVI" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[2].Width, item.Bounds.Height), s1);
+                    string[] formats = { "MP4", "RMVB", "MKV", "WMV", "AVI" };
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[2].Width, item.Bounds.Height), formats);
                 }
                 else if (item.SubItems[3].Equals(sub))
                 {
-                    string[] s2 = { "GB", "BIG5", "GB&BIG5", "JPN", "GB&JPN","BIG5&JPN" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[3].Width, item.Bounds.Height), s2);
+                    string[] languages = { "GB", "BIG5", "GB&BIG5", "JPN", "GB&JPN","BIG5&JPN" };
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[3].Width, item.Bounds.Height), languages);
                 }
                 else if (item.SubItems[4].Equals(sub))
                 {
-                    string[] s3 = { "480p", "720p", "1080p", "其他" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[4].Width, item.Bounds.Height), s3);
+                    string[] resolutions = { "480p", "720p", "1080p", "其他" };
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[4].Width, item.Bounds.Height), resolutions);
                 }
                 else if (item.SubItems[5].Equals(sub))
                 {
-                    string[] s4 = { "未知", "周一", "周二", "周三", "周四", "周五", "周六", "周日" };
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[5].Width, item.Bounds.Height), s4);
+                    string[] weekdays = { "未知", "周一", "周二", "周三", "周四", "周五", "周六", "周日" };
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[5].Width, item.Bounds.Height), weekdays);
                 }
                 else if (item.SubItems[6].Equals(sub))
                 {
-                    string[] s5 = { "1", "2", "3", "4", "5","6","7","8","9","10","11","12","13","14","15","16",
+                    string[] episodes = { "1", "2", "3", "4", "5","6","7","8","9","10","11","12","13","14","15","16",
                                     "17","18","19","20","21","22","23","24","25","26"};
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[6].Width, item.Bounds.Height), s5);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[6].Width, item.Bounds.Height), episodes);
                 }
                 else if (item.SubItems[7].Equals(sub))
                 {
-                    string[] s5 = { "1", "2", "3", "4", "5","6","7","8","9","10","11","12","13","14","15","16",
+                    string[] episodes = { "1", "2", "3", "4", "5","6","7","8","9","10","11","12","13","14","15","16",
                                     "17","18","19","20","21","22","23","24","25","26"};
-                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[7].Width, item.Bounds.Height), s5);
+                    editCB(sub, new Rectangle(sub.Bounds.Left, sub.Bounds.Top, Columns[7].Width, item.Bounds.Height), episodes);
                 }
                 else if (item.SubItems[8].Equals(sub))
                 {
