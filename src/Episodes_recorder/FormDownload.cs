@@ -477,7 +477,7 @@ namespace Episodes_recorder
                         else if (str2.Contains("—"))
                         {
                             string[] a = str2.Split('—');
-                            if (IsNum(a[1]))
+                            if (a[1] != "" && IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
@@ -534,7 +534,7 @@ namespace Episodes_recorder
                         else if (str2.Contains("—"))
                         {
                             string[] a = str2.Split('—');
-                            if (IsNum(a[1]))
+                            if (a[1] != "" && IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
@@ -589,7 +589,7 @@ namespace Episodes_recorder
                         else if (str2.Contains("—"))
                         {
                             string[] a = str2.Split('—');
-                            if (IsNum(a[1]))
+                            if (a[1] != "" && IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
@@ -647,7 +647,7 @@ namespace Episodes_recorder
                         else if (str2.Contains("—"))
                         {
                             string[] a = str2.Split('—');
-                            if (IsNum(a[1]))
+                            if (a[1] != "" && IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {
@@ -697,7 +697,7 @@ namespace Episodes_recorder
                         else if (str2.Contains("—"))
                         {
                             string[] a = str2.Split('—');
-                            if (IsNum(a[1]))
+                            if (a[1] != "" && IsNum(a[1]))
                             {
                                 if (Convert.ToInt32(a[1]) > lastEpisode)
                                 {

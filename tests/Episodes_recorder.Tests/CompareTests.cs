@@ -41,14 +41,16 @@ namespace Episodes_recorder.Tests
                 new[] { "A 第01-12期", "11", "12" },
                 new[] { "A [01—12]", "11", "12" },
                 new[] { "A 【01~12】", "11", "12" },
-                new[] { "A 【13话】", "12", "13" }))
+                new[] { "A 【13话】", "12", "13" },
+                new[] { "A 【新番——第二季】", "0", "0" },
+                new[] { "A 第1季——第2话", "0", "0" }))
             {
                 Click(dialog, "button5_Click");
                 Assert.Equal(new[] { true, false, true, true, true, false, true, true, true, false,
-                    false, true, true, true, true, true, true, true }, Ticks(dialog));
+                    false, true, true, true, true, true, true, true, false, false }, Ticks(dialog));
                 Click(dialog, "button6_Click");
                 Assert.Equal(new[] { false, true, false, false, false, true, false, false, false, true,
-                    false, false, false, false, false, false, false, false }, Ticks(dialog));
+                    false, false, false, false, false, false, false, false, false, false }, Ticks(dialog));
             }
         }
 
