@@ -57,7 +57,17 @@ namespace Episodes_recorder
             StreamReader sReader;
             Stream sStream = wResponse.GetResponseStream();
             sReader = new StreamReader(sStream, Encoding.GetEncoding("utf-8"));
-            string content = sReader.ReadToEnd();
+            string content;
+            // The response is closed once the page is read, and also when the read fails.
+            try
+            {
+                content = sReader.ReadToEnd();
+            }
+            finally
+            {
+                sReader.Close();
+                wResponse.Close();
+            }
 
             // One match per result cell, from the title cell marker up to the first closing </td>.
             // The lazy quantifier keeps each match to a single row.
@@ -84,8 +94,6 @@ namespace Episodes_recorder
                 }
                 lv.EndUpdate();
             });
-            sReader.Close();
-            wResponse.Close();
         }
         private void button1_Click(object sender, EventArgs e)
         {

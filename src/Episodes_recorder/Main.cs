@@ -763,7 +763,17 @@ namespace Episodes_recorder
                 System.IO.Stream streamReceive = webResp.GetResponseStream();
                 //构造流读取对象
                 System.IO.StreamReader streamReader = new System.IO.StreamReader(streamReceive, System.Text.Encoding.GetEncoding("utf-8"));
-                string str = streamReader.ReadToEnd();
+                string str;
+                try
+                {
+                    str = streamReader.ReadToEnd();
+                }
+                finally
+                {
+                    streamReader.Close();
+                    //释放资源
+                    webResp.Close();
+                }
                 //列表和窗口宽度只在界面线程上修改
                 this.Invoke((MethodInvoker)delegate
                 {
@@ -893,9 +903,6 @@ namespace Episodes_recorder
                     }
 
 
-                    streamReader.Close();
-                    //释放资源
-                    webResp.Close();
                     this.listViewEx1.EndUpdate();
                     autoAdjustColumn();
                 });
@@ -930,7 +937,17 @@ namespace Episodes_recorder
                 System.IO.Stream streamReceive = webResp.GetResponseStream();
                 //构造流读取对象
                 System.IO.StreamReader streamReader = new System.IO.StreamReader(streamReceive, System.Text.Encoding.GetEncoding("utf-8"));
-                string str = streamReader.ReadToEnd();
+                string str;
+                try
+                {
+                    str = streamReader.ReadToEnd();
+                }
+                finally
+                {
+                    streamReader.Close();
+                    //释放资源
+                    webResp.Close();
+                }
                 //列表和窗口宽度只在界面线程上修改
                 this.Invoke((MethodInvoker)delegate
                 {
@@ -1053,9 +1070,6 @@ namespace Episodes_recorder
                         }
                     }
 
-                    streamReader.Close();
-                    //释放资源
-                    webResp.Close();
                     this.listViewEx1.EndUpdate();
                     autoAdjustColumn();
                 });
@@ -1574,7 +1588,16 @@ namespace Episodes_recorder
                 System.IO.Stream streamReceive = webResp.GetResponseStream();
                 //构造流读取对象
                 streamReader = new System.IO.StreamReader(streamReceive, System.Text.Encoding.GetEncoding("utf-8"));
-                string str = streamReader.ReadToEnd();
+                string str;
+                try
+                {
+                    str = streamReader.ReadToEnd();
+                }
+                finally
+                {
+                    streamReader.Close();
+                    webResp.Close();
+                }
                 Regex regex0 = new Regex(@"banben(.*)banben",RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 Version webV = new Version(regex0.Match(str).Value.Replace("banben", ""));
                 try
@@ -1607,8 +1630,6 @@ namespace Episodes_recorder
                 catch
                 {
                 }
-                streamReader.Close();
-                webResp.Close();
             }
             catch { }
         }
