@@ -286,9 +286,9 @@ namespace WinFormListviewAddContrl
         }
         protected override void WndProc(ref Message m)
         {
-            // 0x115 and 0x114 are WM_VSCROLL and WM_HSCROLL; scrolling moves the cells away from
-            // the editors, so they are hidden.
-            if (m.Msg == 0x115 || m.Msg == 0x114)
+            // 0x115, 0x114 and 0x20A are WM_VSCROLL, WM_HSCROLL and WM_MOUSEWHEEL; scrolling moves
+            // the cells away from the editors, so they are hidden.
+            if (m.Msg == 0x115 || m.Msg == 0x114 || m.Msg == 0x20A)
             {
                 m_tb.Visible = false;
                 m_cb.Visible = false;
