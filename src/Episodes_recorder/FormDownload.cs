@@ -220,7 +220,7 @@ namespace Episodes_recorder
                     }
                     else
                     {
-                        item.BackColor = Color.FromArgb(255, 255, 255);
+                        item.BackColor = Color.White;
                     }
                 }
                 // Collapses the column while the worker finishes. The completed handler then resizes
@@ -441,7 +441,7 @@ namespace Episodes_recorder
                 Regex reg5 = new Regex("[0-9][0-9,.]*", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 // Converts the title to Simplified Chinese so that traditional characters such as
                 // 話 also match the simplified patterns.
-                string title = Strings.StrConv(item.SubItems[0].Text, Microsoft.VisualBasic.VbStrConv.SimplifiedChinese, 0);
+                string title = Strings.StrConv(item.SubItems[0].Text, VbStrConv.SimplifiedChinese, 0);
                 // The Seen/DL text must parse as an integer. Otherwise Convert.ToInt32 throws and
                 // the remaining items are not processed.
                 int lastEpisode = Convert.ToInt32(item.SubItems[subItemIndex].Text);
@@ -458,7 +458,7 @@ namespace Episodes_recorder
                             string[] a = str2.Split('/');//例：256话/第256话
                             if (IsNum(a[0]))
                             {
-                                if (System.Convert.ToInt32(reg5.Match(a[0]).Value) > lastEpisode)
+                                if (Convert.ToInt32(reg5.Match(a[0]).Value) > lastEpisode)
                                 {
                                     item.Checked=true;
                                 }
